@@ -18,6 +18,15 @@ namespace NiCommentViewer
 		}
 	}
 
+	public class NotSelectableComboBox : ComboBox
+	{
+		public NotSelectableComboBox()
+		{
+			// The list can still be opened and chosen from but never takes keyboard focus.
+			SetStyle(ControlStyles.Selectable, false);
+		}
+	}
+
 	public class DoubleBufferedDataGridView : DataGridView
 	{
 		public DoubleBufferedDataGridView()

@@ -4,9 +4,6 @@ using System.Security.Cryptography;
 using System.Web;
 using System.Windows.Forms;
 using System.Collections;
-using Fleck;
-
-using NiCommentViewer.util;
 
 
 namespace NiCommentViewer
@@ -19,6 +16,33 @@ namespace NiCommentViewer
 		/// </summary>
 		private static object lockMVWrite = new object();
 		private static object lockHBWrite = new object();
+
+		/// <summary>
+		/// Status codes of the status rows; the same numbers as the outputMV_ constants.
+		/// </summary>
+		public enum NICO_SYSTEM
+		{
+			ST_LOADING = 1100,
+			ST_RERESH = 1150,
+			ST_TIMESHIFT = 1400,
+			ST_CLOSE = 1200,
+			ST_PAUSE = 1250,
+			ST_DISENABLELIVE = 1500,
+			ST_NOTLIVE = 2000,
+			ST_NOTOPENLIVE = 2100,
+			ST_TIMESHIFTLIVE = 2500,
+			ST_ACCESS_ERROR = 3000,
+			ST_XML_CONVERT_ERROR = 3500,
+			ST_OTHER_ERROR = 9000,
+		}
+
+		/// <summary>
+		/// What brouserCheckViewComID returns when no browser window shows the community.
+		/// </summary>
+		public struct BROUSER_CHECK_VIEW
+		{
+			public const int NONE = 0;
+		}
 
 		public struct ST_ColorPack
 		{
@@ -64,21 +88,6 @@ namespace NiCommentViewer
 			public bool notice;
 			public int connect;
 			public bool play;
-		}
-
-		public struct ST_Hide
-		{
-			public string id;
-			public string name;
-			public bool notice;
-			public bool comment;
-		}
-
-		public struct ST_Kotehan
-		{
-			public string id;
-			public string kotehan;
-			public string set_time;
 		}
 
 		/// <summary>

@@ -74,7 +74,6 @@ namespace NiCommentViewer
         public static List<ST_Kotehan> listKotehan184;
 
         int stsHeartBeat;
-        public ST_ColorPack[] stColorPack;
         public ST_ColorTmp stColorEdit;
         private Point mousePoint;
 
@@ -126,7 +125,6 @@ namespace NiCommentViewer
         public const int SOUND_MODE_STOP = 0;
         public const int SOUND_MODE_VOLUME = 100;
 
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.RichTextBox rtb_main_view;
         private NotSelectableButton btn_login;
         private NotSelectableButton btn_cancel;
