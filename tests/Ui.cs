@@ -1,0 +1,114 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NiCommentViewer;
+using NiCommentViewer.Properties;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CommentViewer.Tests
+{
+    /// <summary>
+    /// Drives the program's windows the way a user does: makes FmMain as Program does, clicks
+    /// controls and menu items, and answers modal dialogs.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        /// <summary>A fresh settings store (as on a first run), then the main window as Program makes it.</summary>
+        public static FmMain Start(Action<Settings> setup = null)
+        {
+            CloseAll();
+            Settings.Default.Reset();
+            setup?.Invoke(Settings.Default);
+            Settings.Default.Save();
+            var fm = new FmMain();
+            fm.Show();
+            Pump();
+            return fm;
+        }
+
+        public static void CloseAll()
+        {
+            foreach (var f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+            {
+                f.Close();
+                f.Dispose();
+            }
+            Pump();
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            var type = owner as Type ?? owner.GetType();
+            for (; type != null; type = type.BaseType)
+            {
+                var f = type.GetField(name, All);
+                if (f != null) return (T)f.GetValue(owner is Type ? null : owner);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        public static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, All).Invoke(owner, args);
+        }
+
+        /// <summary>A mouse click: raises Click as the control would (NotSelectableButton can't PerformClick).</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", All).Invoke(control, new object[] { EventArgs.Empty });
+            Pump();
+        }
+
+        public static void Menu(object owner, string item)
+        {
+            Field<ToolStripMenuItem>(owner, item).PerformClick();
+            Pump();
+        }
+
+        public static T Open<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().LastOrDefault();
+        }
+
+        /// <summary>Runs answer on the dialog of type T once the next action has opened it modally.</summary>
+        public static void OnDialog<T>(Action<T> answer) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dlg = Open<T>();
+                if (dlg == null || !dlg.Visible) return;
+                timer.Stop();
+                timer.Dispose();
+                answer(dlg);
+            };
+            timer.Start();
+        }
+
+        public static void Pump(int milliseconds = 100)
+        {
+            var end = DateTime.Now.AddMilliseconds(milliseconds);
+            do
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(5);
+            } while (DateTime.Now < end);
+        }
+
+        /// <summary>Pumps until the condition holds or the time is up.</summary>
+        public static bool WaitFor(Func<bool> condition, int milliseconds = 10000)
+        {
+            var end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end) return false;
+                Pump(50);
+            }
+            return true;
+        }
+    }
+}
