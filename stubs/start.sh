@@ -1,0 +1,25 @@
+#!/usr/bin/env bash
+# Starts the viewer against the broadcast site's stand-in: builds both, makes and trusts the
+# stand-in's certificate, starts the stand-in on 127.0.0.1:18080 with the sample data of
+# stubs/SiteStandIn/site.txt (account viewer@example.com / password, community co1000001
+# with a running broadcast), and runs the viewer with http_proxy pointing at it.
+# Commands for the stand-in go to the FIFO stubs/run/site.in, for example:
+#   echo "comment co1000001 1000002 こんにちは" > stubs/run/site.in
+set -euo pipefail
+root="$(cd "$(dirname "$0")/.." && pwd)"
+dotnet build "$root/src" -v q -nologo >/dev/null
+dotnet build "$root/stubs/SiteStandIn" -v q -nologo >/dev/null
+"$root/stubs/cert.sh"
+
+run="$root/stubs/run"
+mkdir -p "$run"
+[ -p "$run/site.in" ] || mkfifo "$run/site.in"
+exec 3<>"$run/site.in"
+mono "$root/stubs/SiteStandIn/bin/Debug/net48/SiteStandIn.exe" --proxy 18080 --cert "$root/stubs/cert/site.pfx" <&3 >"$run/site.out" 2>"$run/site.log" &
+site=$!
+trap 'kill $site 2>/dev/null' EXIT
+until grep -q ready "$run/site.out" 2>/dev/null; do sleep 0.2; done
+echo "start co1000001 テスト放送" >&3
+
+cd "$root/src/bin/Debug/net48"
+http_proxy=http://127.0.0.1:18080 MONO_IOMAP=all mono CommentViewer.exe
