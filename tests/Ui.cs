@@ -75,12 +75,12 @@ namespace CommentViewer.Tests
         }
 
         /// <summary>Runs answer on the dialog of type T once the next action has opened it modally.</summary>
-        public static void OnDialog<T>(Action<T> answer) where T : Form
+        public static void OnDialog<T>(Action<T> answer, Func<T, bool> which = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var dlg = Open<T>();
+                var dlg = Application.OpenForms.OfType<T>().LastOrDefault(f => which == null || which(f));
                 if (dlg == null || !dlg.Visible) return;
                 timer.Stop();
                 timer.Dispose();

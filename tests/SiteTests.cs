@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using NiCommentViewer;
+using NiCommentViewer.Properties;
+using Xunit;
+
+namespace CommentViewer.Tests
+{
+    public class SiteTests : IClassFixture<SiteStandIn>, IDisposable
+    {
+        readonly SiteStandIn site;
+
+        public SiteTests(SiteStandIn site)
+        {
+            this.site = site;
+        }
+
+        public void Dispose() => Ui.CloseAll();
+
+        FmMain LoggedIn()
+        {
+            var fm = Ui.Start();
+            SiteStandIn.Login(fm);
+            Assert.True(Ui.WaitFor(() => !Ui.Field<Button>(fm, "btn_login").Visible));
+            return fm;
+        }
+
+        FmMain Joined()
+        {
+            site.Restart();
+            var fm = LoggedIn();
+            SiteStandIn.Join(fm);
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Any(c => c.EndsWith("さんのコメントを取得します"))));
+            return fm;
+        }
+
+        [Fact]
+        public void LoginWithTheRightPasswordShowsTheBoxesAndSavesTheSession()
+        {
+            var fm = LoggedIn();
+            Assert.True(Ui.Field<Button>(fm, "btn_msgbox01").Visible);
+            Assert.True(Ui.Field<Button>(fm, "btn_community").Visible);
+            Assert.StartsWith("user_session_1000001_", Settings.Default.cookie_nico);
+            Assert.Equal(SiteStandIn.Mail, clsComm.Decrypt(Settings.Default.login_mail));
+        }
+
+        [Fact]
+        public void LoginWithAWrongPasswordShowsTheErrorAndSavesNoSession()
+        {
+            var fm = Ui.Start();
+            string message = null;
+            Ui.OnDialog<Form>(box =>
+            {
+                message = Ui.Field<string>(box, "msgbox_text");
+                box.Close();
+            }, box => box.Text == "ログイン失敗");
+            SiteStandIn.Login(fm, SiteStandIn.Mail, "wrong");
+
+            Assert.True(Ui.WaitFor(() => message != null));
+            Assert.Contains("メール、パスワードが正しいか確認してください", message);
+            Assert.Equal("", Settings.Default.cookie_nico);
+            Assert.True(Ui.Field<Button>(fm, "btn_login").Visible);
+        }
+
+        [Fact]
+        public void AJoinedBoxShowsTheCommentsAndANicknameComment()
+        {
+            var fm = Joined();
+            site.Command("comment " + SiteStandIn.Community + " 1000002 こんにちは");
+            site.Command("comment184 " + SiteStandIn.Community + " 1000002 @ななし");
+
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Row(fm, "@ななし") != null));
+            var hello = SiteStandIn.Row(fm, "こんにちは");
+            Assert.Equal("常連C", hello.Cells["disp_name"].Value);
+            Assert.Equal("[01]", hello.Cells["mb_no"].Value);
+            Assert.Equal("ななし", SiteStandIn.Row(fm, "@ななし").Cells["disp_name"].Value);
+            Assert.Contains(FmMain.listKotehan184, k => k.kotehan == "ななし");
+        }
+
+        [Fact]
+        public void ACommunityWithoutABroadcastShowsItsNotFoundRow()
+        {
+            var fm = LoggedIn();
+            SiteStandIn.Join(fm, "co1000002");
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Contains("co1000002 の配信が見つかりませんでした")));
+        }
+
+        [Fact]
+        public void AHiddenUserIsListedSavedAndSilencedUntilDeleted()
+        {
+            var fm = Joined();
+            Ui.Menu(fm, "cmsMI_Hide");
+            var win = fm.fmBlackList;
+            site.Command("comment " + SiteStandIn.Community + " 1000002 one");
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Row(fm, "one") != null));
+
+            var dgv = Ui.Field<DataGridView>(fm, "dgv_main_view");
+            dgv.ClearSelection();
+            SiteStandIn.Row(fm, "one").Selected = true;
+            Ui.Menu(fm, "cmsMI_HideList");
+
+            var list = Ui.Field<DataGridView>(win, "dgv_hide_view");
+            Assert.Equal("1000002", list.Rows[0].Cells["id"].Value);
+            Assert.Contains("1000002\t", Settings.Default.list_hide);
+
+            site.Command("comment " + SiteStandIn.Community + " 1000002 two");
+            site.Command("comment " + SiteStandIn.Community + " 1000001 marker");
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Row(fm, "marker") != null));
+            Assert.Null(SiteStandIn.Row(fm, "two"));
+
+            list.Rows[0].Selected = true;
+            Ui.Click(Ui.Field<Button>(win, "btn_del"));
+            Assert.Empty(FmMain.listHide);
+            Assert.Equal("", Settings.Default.list_hide);
+            site.Command("comment " + SiteStandIn.Community + " 1000002 three");
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Row(fm, "three") != null));
+        }
+
+        [Fact]
+        public void StreamInformationShowsTheConnectedBroadcast()
+        {
+            var fm = Joined();
+            var menu = Ui.Field<ContextMenuStrip>(fm, "cms_mb_btn");
+            // The box's menu as a right click on box 1 opens it (Mono's Show does not set SourceControl).
+            typeof(ContextMenuStrip).GetField("source_control", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .SetValue(menu, Ui.Field<Button>(fm, "btn_msgbox01"));
+
+            FmStreamInf shown = null;
+            string[] texts = null;
+            Ui.OnDialog<FmStreamInf>(dlg =>
+            {
+                shown = dlg;
+                texts = new[] { dlg.lbl_si_no.Text, dlg.lbl_si_comid.Text, dlg.lbl_si_comname.Text, dlg.lbl_si_owner.Text, dlg.rtb_si_title.Text, dlg.rtb_si_description.Text };
+                Assert.NotNull(dlg.pcb_si_icon.Image);
+                Ui.Click(Ui.Field<Button>(dlg, "btn_cancel"));
+            });
+            Ui.Menu(fm, "cmsMI_StreamInf");
+
+            Assert.Equal(new[] { "[01]", "co1000001", "テストコミュニティ", "配信者：配信者B", "テスト放送" }, texts.Take(5));
+            Assert.Contains("雑談と作業の配信をしています", texts[5]);
+        }
+    }
+}
