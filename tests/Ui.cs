@@ -21,7 +21,11 @@ namespace CommentViewer.Tests
         public static FmMain Start(Action<Settings> setup = null)
         {
             CloseAll();
-            Settings.Default.Reset();
+            var store = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            foreach (var company in System.IO.Directory.GetDirectories(store))
+                foreach (var old in System.IO.Directory.GetDirectories(company, "CommentViewer.Tests*"))
+                    System.IO.Directory.Delete(old, true);
+            Settings.Default.Reload();
             setup?.Invoke(Settings.Default);
             Settings.Default.Save();
             var fm = new FmMain();
