@@ -1003,10 +1003,12 @@ namespace NiCommentViewer
                     if (clsMsgBox_Pack[i].stMsgboxSts.status == outputMV_PLUS)
                     {
                         clsMsgBox_Pack[i].msgboxTime++;
+                        viewHeartBeatStatus(i, clsMsgBox_Pack[i].HeartBeatProc());
                     }
                     else
                     {
                         clsMsgBox_Pack[i].msgboxTimerFlg = false;
+                        viewHeartBeatStatus(i, false);
                     }
                 }
             }

@@ -140,5 +140,23 @@ namespace CommentViewer.Tests
             Assert.Equal(new[] { "[01]", "co1000001", "テストコミュニティ", "配信者：配信者B", "テスト放送" }, texts.Take(5));
             Assert.Contains("雑談と作業の配信をしています", texts[5]);
         }
+    
+        [Fact]
+        public void TheHeartbeatShowsItsLabelAndCountsUntilTheBroadcastEnds()
+        {
+            var fm = Joined();
+            site.Command("comment " + SiteStandIn.Community + " 1000002 a");
+            site.Command("comment " + SiteStandIn.Community + " 1000002 b");
+            var box = Ui.Field<clsNicoAccess[]>(fm, "clsMsgBox_Pack")[1];
+            box.countHB = 19;
+
+            var label = Ui.Field<Label>(fm, "lbl_hb01");
+            var tip = Ui.Field<ToolTip>(fm, "toolTip");
+            Assert.True(Ui.WaitFor(() => (tip.GetToolTip(Ui.Field<Button>(fm, "btn_msgbox01")) ?? "").Contains("視聴者数：1\u3000コメント数：2")));
+            Assert.True(label.Visible);
+
+            site.Command("end " + SiteStandIn.Community);
+            Assert.True(Ui.WaitFor(() => !label.Visible));
+        }
     }
 }
