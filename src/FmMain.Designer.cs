@@ -495,7 +495,7 @@ namespace NiCommentViewer
                 scom = new clsNicoAccess.ST_MonitorCommunity();
                 if (getCommunity_id(mbb).ToLower().StartsWith("co"))
                 {
-                    fv.id = getCommunity_id(mbb).ToLower();
+                    fv.id = scom.com_id = getCommunity_id(mbb).ToLower();
                 }
                 else
                 {

@@ -117,14 +117,30 @@ namespace CommentViewer.Tests
             Assert.True(Ui.WaitFor(() => SiteStandIn.Row(fm, "three") != null));
         }
 
+        /// <summary>The box's menu as a right click on box 1 opens it (Mono's Show does not set SourceControl).</summary>
+        static void BoxMenu(FmMain fm)
+        {
+            typeof(ContextMenuStrip).GetField("source_control", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .SetValue(Ui.Field<ContextMenuStrip>(fm, "cms_mb_btn"), Ui.Field<Button>(fm, "btn_msgbox01"));
+        }
+
+        [Fact]
+        public void AddingABoxToTheFavouritesKeepsTheCommunityName()
+        {
+            var fm = Joined();
+            BoxMenu(fm);
+            Ui.Menu(fm, "cmsMI_Favorite_Add");
+
+            Assert.Equal("co1000001", FmMain.listFavorite[0].id);
+            Assert.Equal("テストコミュニティ", FmMain.listFavorite[0].name);
+            Assert.StartsWith("co1000001\tテストコミュニティ\t", Settings.Default.list_favorite);
+        }
+
         [Fact]
         public void StreamInformationShowsTheConnectedBroadcast()
         {
             var fm = Joined();
-            var menu = Ui.Field<ContextMenuStrip>(fm, "cms_mb_btn");
-            // The box's menu as a right click on box 1 opens it (Mono's Show does not set SourceControl).
-            typeof(ContextMenuStrip).GetField("source_control", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .SetValue(menu, Ui.Field<Button>(fm, "btn_msgbox01"));
+            BoxMenu(fm);
 
             FmStreamInf shown = null;
             string[] texts = null;
