@@ -9,13 +9,13 @@ set -euo pipefail
 root="$(cd "$(dirname "$0")/.." && pwd)"
 dotnet build "$root/src" -v q -nologo >/dev/null
 dotnet build "$root/stubs/SiteStandIn" -v q -nologo >/dev/null
-"$root/stubs/cert.sh"
+pfx="$("$root/stubs/cert.sh")"
 
 run="$root/stubs/run"
 mkdir -p "$run"
 [ -p "$run/site.in" ] || mkfifo "$run/site.in"
 exec 3<>"$run/site.in"
-mono "$root/stubs/SiteStandIn/bin/Debug/net48/SiteStandIn.exe" --proxy 18080 --cert "$root/stubs/cert/site.pfx" <&3 >"$run/site.out" 2>"$run/site.log" &
+mono "$root/stubs/SiteStandIn/bin/Debug/net48/SiteStandIn.exe" --proxy 18080 --cert "$pfx" <&3 >"$run/site.out" 2>"$run/site.log" &
 site=$!
 trap 'kill $site 2>/dev/null' EXIT
 until grep -q ready "$run/site.out" 2>/dev/null; do sleep 0.2; done

@@ -22,9 +22,11 @@ namespace CommentViewer.Tests
         {
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
-            Process.Start(new ProcessStartInfo("bash", Path.Combine(root, "stubs", "cert.sh")) { UseShellExecute = false }).WaitForExit();
+            var cert = Process.Start(new ProcessStartInfo("bash", Path.Combine(root, "stubs", "cert.sh")) { UseShellExecute = false, RedirectStandardOutput = true });
+            var pfx = cert.StandardOutput.ReadToEnd().Trim();
+            cert.WaitForExit();
             process = Process.Start(new ProcessStartInfo("mono",
-                Path.Combine(root, "stubs", "SiteStandIn", "bin", "Debug", "net48", "SiteStandIn.exe") + " --cert " + Path.Combine(root, "stubs", "cert", "site.pfx"))
+                Path.Combine(root, "stubs", "SiteStandIn", "bin", "Debug", "net48", "SiteStandIn.exe") + " --cert \"" + pfx + "\"")
             {
                 UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true,
                 StandardOutputEncoding = System.Text.Encoding.UTF8,
