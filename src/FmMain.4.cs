@@ -779,11 +779,6 @@ namespace NiCommentViewer
                             // requests.
                             Properties.Settings.Default.cookie_nico = cookies["user_session"].Value;
                             Properties.Settings.Default.Save();
-
-                            if (! badLogin)
-                            {
-                                clsNicoAccess.streamStart_Alert(mail, pass);
-                            }
                             break;
                         }
                     case "ブラウザクッキー":

@@ -2,7 +2,8 @@
 # Starts the viewer against the broadcast site's stand-in: builds both, makes and trusts the
 # stand-in's certificate, starts the stand-in on 127.0.0.1:18080 with the sample data of
 # stubs/SiteStandIn/site.txt (account viewer@example.com / password, community co1000001
-# with a running broadcast), and runs the viewer with http_proxy pointing at it.
+# with a running broadcast), builds the winmm.dll stand-in, and runs the viewer with
+# http_proxy pointing at the site's stand-in and LD_LIBRARY_PATH at the winmm stand-in.
 # Commands for the stand-in go to the FIFO stubs/run/site.in, for example:
 #   echo "comment co1000001 1000002 こんにちは" > stubs/run/site.in
 set -euo pipefail
@@ -10,6 +11,8 @@ root="$(cd "$(dirname "$0")/.." && pwd)"
 dotnet build "$root/src" -v q -nologo >/dev/null
 dotnet build "$root/stubs/SiteStandIn" -v q -nologo >/dev/null
 pfx="$("$root/stubs/cert.sh")"
+mkdir -p "$root/stubs/winmm/bin"
+gcc -shared -fPIC -o "$root/stubs/winmm/bin/libwinmm.so" "$root/stubs/winmm/winmm.c"
 
 run="$root/stubs/run"
 mkdir -p "$run"
@@ -22,4 +25,4 @@ until grep -q ready "$run/site.out" 2>/dev/null; do sleep 0.2; done
 echo "start co1000001 テスト放送" >&3
 
 cd "$root/src/bin/Debug/net48"
-http_proxy=http://127.0.0.1:18080 MONO_IOMAP=all mono CommentViewer.exe
+LD_LIBRARY_PATH="$root/stubs/winmm/bin" http_proxy=http://127.0.0.1:18080 MONO_IOMAP=all mono CommentViewer.exe

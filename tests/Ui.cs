@@ -78,16 +78,28 @@ namespace CommentViewer.Tests
             return Application.OpenForms.OfType<T>().LastOrDefault();
         }
 
-        /// <summary>Runs answer on the dialog of type T once the next action has opened it modally.</summary>
+        /// <summary>
+        /// Runs answer on the dialog of type T once the next action has opened it modally. Mono
+        /// may start the modal loop after the dialog shows, which drops an early answer, so an
+        /// answer that left the dialog open is given again.
+        /// </summary>
         public static void OnDialog<T>(Action<T> answer, Func<T, bool> which = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
+            T answered = null;
+            int ticks = 0;
             timer.Tick += (s, e) =>
             {
-                var dlg = Application.OpenForms.OfType<T>().LastOrDefault(f => which == null || which(f));
+                if (answered != null && (answered.IsDisposed || !answered.Visible))
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    return;
+                }
+                if (answered != null && ++ticks % 10 != 0) return;
+                var dlg = answered ?? Application.OpenForms.OfType<T>().LastOrDefault(f => which == null || which(f));
                 if (dlg == null || !dlg.Visible) return;
-                timer.Stop();
-                timer.Dispose();
+                answered = dlg;
                 answer(dlg);
             };
             timer.Start();

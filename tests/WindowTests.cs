@@ -68,7 +68,7 @@ namespace CommentViewer.Tests
             int openedVolume = -1;
             Ui.OnDialog<FmSoundSelect>(dlg =>
             {
-                openedVolume = dlg.tb_vol.Value;
+                if (openedVolume < 0) openedVolume = dlg.tb_vol.Value;
                 Assert.Equal("old.wav", dlg.txb_file.Text);
                 dlg.soundFileNamePath = "/tmp/alert.wav";
                 dlg.tb_vol.Value = 80;
