@@ -46,5 +46,110 @@ namespace CommentViewer.Tests
             Assert.True(fm.flgRumbling);
             Assert.Single(Noticed(fm));
         }
+    
+        [Fact]
+        public void AHiddenCommunityIsNotNoticedWhileABoxCommunityIs()
+        {
+            var fm = LoggedIn(s => { s.list_hide = "co1000001\t隠す\t1\t0"; s.com_comid02 = "co1000002"; });
+            Ui.Menu(fm, "cmsMI_Notice");
+            site.Command("start co1000001");
+            site.Command("start co1000002");
+
+            Assert.True(Ui.WaitFor(() => Noticed(fm).Contains("co1000002")));
+            Assert.DoesNotContain("co1000001", Noticed(fm));
+        }
+
+        [Fact]
+        public void AFavouriteWithConnectSetJoinsItsBoxWhenItsBroadcastStarts()
+        {
+            var fm = LoggedIn(s => s.list_favorite = "co1000002\t第二コミュニティ\t1\t1\t0");
+            site.Command("start co1000002");
+
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Contains("配信者B さんのコメントを取得します")));
+            Assert.Equal("[01]", SiteStandIn.Row(fm, "配信者B さんのコメントを取得します").Cells["mb_no"].Value);
+            Assert.Equal("co1000002", Settings.Default.com_comid01);
+        }
+
+        [Fact]
+        public void NoticeWindowSetJoinsTheChosenBoxOrAddsAFavourite()
+        {
+            var fm = LoggedIn();
+            Ui.Menu(fm, "cmsMI_Notice");
+            site.Command("start co1000001");
+            Assert.True(Ui.WaitFor(() => Noticed(fm).Contains("co1000001")));
+
+            NoticeGrid(fm).Rows[0].Selected = true;
+            fm.fmNotice.cmb_mb.SelectedIndex = 1;
+            Ui.Click(Ui.Field<Button>(fm.fmNotice, "btn_set"));
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Row(fm, "配信者B さんのコメントを取得します")?.Cells["mb_no"].Value as string == "[02]"));
+            Assert.Equal("co1000001", Settings.Default.com_comid02);
+
+            fm.fmNotice.cmb_mb.SelectedIndex = 5;
+            Ui.Click(Ui.Field<Button>(fm.fmNotice, "btn_set"));
+            Assert.Equal("co1000001", FmMain.listFavorite[0].id);
+            Assert.StartsWith("co1000001\tテストコミュニティ\t1\t0\t0", Settings.Default.list_favorite);
+        }
+
+        [Fact]
+        public void ClickingThePopupOpensTheNoticeWindowWithTheAlertSelected()
+        {
+            var fm = LoggedIn();
+            site.Command("start co1000002");
+            site.Command("start co1000001");
+            Assert.True(Ui.WaitFor(() => FmPopup.chkActive() && FmPopup.strId == "co1000001"));
+            Assert.False(FmNotice.chkActive());
+
+            var popup = fm.fmPopup;
+            Cursor.Position = new System.Drawing.Point(popup.Left + popup.Width / 2, popup.Top + popup.Height / 2);
+            var press = new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0);
+            Ui.Call(popup, "evtMD_VirtualButton", popup, press);
+            Cursor.Position = new System.Drawing.Point(popup.Left + popup.Width / 2, popup.Top + popup.Height / 2);
+            Ui.Call(popup, "evtMU_VirtualButton", popup, press);
+            Ui.Pump();
+
+            Assert.True(FmNotice.chkActive());
+            var grid = NoticeGrid(fm);
+            Assert.Equal("co1000001", grid.Rows[grid.CurrentCell.RowIndex].Cells["com_id"].Value);
+        }
+
+        [Fact]
+        public void TheFavouritesWindowAddsChecksEditsDeletesAndSetsABox()
+        {
+            var fm = LoggedIn();
+            Ui.Menu(fm, "cmsMI_Favorite");
+            var win = fm.fmNoticeList;
+            var input = Ui.Field<DataGridView>(win, "dgv_input");
+            var list = Ui.Field<DataGridView>(win, "dgv_favorite_view");
+
+            string error = null;
+            Ui.OnDialog<Form>(box => { error = Ui.Field<string>(box, "msgbox_text"); box.Close(); }, box => box.Text == "エラー");
+            input.Rows[0].Cells[0].Value = "community";
+            Ui.Click(Ui.Field<Button>(win, "btn_add"));
+            Assert.True(Ui.WaitFor(() => error != null));
+            Assert.StartsWith("入力されたデータ(ID)が正しくありません", error);
+            Assert.Empty(FmMain.listFavorite);
+
+            input.Rows[0].Cells[0].Value = "CO1000001";
+            input.Rows[0].Cells[1].Value = "お気に入り";
+            Ui.Click(Ui.Field<Button>(win, "btn_add"));
+            Assert.Equal("co1000001", FmMain.listFavorite[0].id);
+            Assert.StartsWith("co1000001\tお気に入り\t1\t0\t0", Settings.Default.list_favorite);
+
+            list.Rows[0].Cells["name"].Value = "改名";
+            Assert.Equal("改名", FmMain.listFavorite[0].name);
+            Assert.StartsWith("co1000001\t改名\t", Settings.Default.list_favorite);
+
+            site.Command("start co1000001");
+            list.Rows[0].Selected = true;
+            win.cmb_mb.SelectedIndex = 0;
+            Ui.Click(Ui.Field<Button>(win, "btn_set"));
+            Assert.Equal("co1000001", Settings.Default.com_comid01);
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Row(fm, "配信者B さんのコメントを取得します") != null));
+
+            list.Rows[0].Selected = true;
+            Ui.Click(Ui.Field<Button>(win, "btn_del"));
+            Assert.Empty(FmMain.listFavorite);
+            Assert.Equal("", Settings.Default.list_favorite);
+        }
     }
 }

@@ -80,5 +80,23 @@ namespace CommentViewer.Tests
             Assert.Equal("/tmp/alert.wav", Settings.Default.notice_sound_name_path);
             Assert.Equal(800, Settings.Default.notice_sound_volume);
         }
+    
+        [Fact]
+        public void NoticeMenusKeepTheirSettings()
+        {
+            var fm = Ui.Start();
+            Ui.Menu(fm, "cmsMI_Notice");
+            Ui.Menu(fm.fmNotice, "cmsMI_Target_Follow");
+            Ui.Menu(fm.fmNotice, "cmsMI_Popup");
+            Assert.False(Settings.Default.notice_detection_follow);
+            Assert.False(Settings.Default.notice_popup);
+
+            Ui.Click(Ui.Field<Button>(fm.fmNotice, "btn_cancel"));
+            Settings.Default.Reload();
+            Ui.Menu(fm, "cmsMI_Notice");
+            Assert.False(Ui.Field<ToolStripMenuItem>(fm.fmNotice, "cmsMI_Target_Follow").Checked);
+            Assert.True(Ui.Field<ToolStripMenuItem>(fm.fmNotice, "cmsMI_Target_Favorite").Checked);
+            Assert.False(Ui.Field<ToolStripMenuItem>(fm.fmNotice, "cmsMI_Popup").Checked);
+        }
     }
 }
