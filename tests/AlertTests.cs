@@ -96,10 +96,11 @@ namespace CommentViewer.Tests
             var fm = LoggedIn();
             site.Command("start co1000002");
             site.Command("start co1000001");
-            Assert.True(Ui.WaitFor(() => FmPopup.chkActive() && FmPopup.strId == "co1000001"));
-            Assert.False(FmNotice.chkActive());
+            Assert.True(Ui.WaitFor(() => FmPopup.chkActive() && FmPopup.strId == "co1000001"), "popup");
+            Assert.False(FmNotice.chkActive(), "notice before");
 
             var popup = fm.fmPopup;
+            Assert.True(Ui.WaitFor(() => popup.Right <= Screen.GetWorkingArea(popup).Width), "popup in view");
             Cursor.Position = new System.Drawing.Point(popup.Left + popup.Width / 2, popup.Top + popup.Height / 2);
             var press = new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0);
             Ui.Call(popup, "evtMD_VirtualButton", popup, press);
@@ -107,7 +108,7 @@ namespace CommentViewer.Tests
             Ui.Call(popup, "evtMU_VirtualButton", popup, press);
             Ui.Pump();
 
-            Assert.True(FmNotice.chkActive());
+            Assert.True(FmNotice.chkActive(), "notice after");
             var grid = NoticeGrid(fm);
             Assert.Equal("co1000001", grid.Rows[grid.CurrentCell.RowIndex].Cells["com_id"].Value);
         }
