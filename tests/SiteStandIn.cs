@@ -47,11 +47,13 @@ namespace CommentViewer.Tests
             return process.StandardOutput.ReadLine();
         }
 
-        /// <summary>Starts a new broadcast in the community, ending the one that runs there.</summary>
-        public void Restart(string community = Community)
+        /// <summary>Starts a new broadcast in the community, ending the one that runs there; gives its id.</summary>
+        public string Restart(string community = Community)
         {
             Command("end " + community);
-            Assert.StartsWith("ok started", Command("start " + community + " テスト放送"));
+            var started = Command("start " + community + " テスト放送");
+            Assert.StartsWith("ok started", started);
+            return started.Split(' ')[2];
         }
 
         public void Dispose()
@@ -71,12 +73,13 @@ namespace CommentViewer.Tests
             Ui.Click(Ui.Field<Button>(fm, "btn_login"));
         }
 
-        /// <summary>Joins box 1 to a community through the community dialog.</summary>
-        public static void Join(FmMain fm, string community = Community)
+        /// <summary>Joins box 1 (and box 2) to a community through the community dialog.</summary>
+        public static void Join(FmMain fm, string community = Community, string second = "")
         {
             Ui.OnDialog<FmCommuSet>(dlg =>
             {
                 dlg.txb_co01.Text = community;
+                dlg.txb_co02.Text = second;
                 Ui.Click(Ui.Field<Button>(dlg, "btn_set"));
             });
             Ui.Click(Ui.Field<Button>(fm, "btn_community"));

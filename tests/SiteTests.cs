@@ -81,6 +81,7 @@ namespace CommentViewer.Tests
         [Fact]
         public void ACommunityWithoutABroadcastShowsItsNotFoundRow()
         {
+            site.Command("end co1000002");
             var fm = LoggedIn();
             SiteStandIn.Join(fm, "co1000002");
             Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Contains("co1000002 の配信が見つかりませんでした")));
@@ -173,6 +174,120 @@ namespace CommentViewer.Tests
 
             site.Command("end " + SiteStandIn.Community);
             Assert.True(Ui.WaitFor(() => !label.Visible));
+            Assert.Contains("配信者B さんの配信が終了しました", SiteStandIn.Comments(fm));
+            Assert.Equal("END", Ui.Field<Button>(fm, "btn_msgbox01").Text);
+        }
+    
+        const string Started = "配信者B さんのコメントを取得します";
+
+        [Fact]
+        public void ASavedSessionStartsTheBoxesAndOneTheSiteForgotIsCleared()
+        {
+            LoggedIn();
+            var cookie = Settings.Default.cookie_nico;
+            site.Restart();
+            var fm = Ui.Start(s => { s.cookie_nico = cookie; s.com_comid01 = SiteStandIn.Community; s.com_ckb_comid01 = true; });
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Contains(Started)));
+            Assert.False(Ui.Field<Button>(fm, "btn_login").Visible);
+
+            fm = Ui.Start(s => s.cookie_nico = "user_session_forgotten");
+            Assert.Equal("", Settings.Default.cookie_nico);
+            Assert.True(Ui.Field<Button>(fm, "btn_login").Visible);
+        }
+
+        [Fact]
+        public void ABoxJoinsByAClickAndByADroppedWatchUrl()
+        {
+            var live = site.Restart();
+            var fm = Ui.Start();
+            Settings.Default.com_comid01 = SiteStandIn.Community;
+            SiteStandIn.Login(fm);
+            Assert.True(Ui.WaitFor(() => !Ui.Field<Button>(fm, "btn_login").Visible));
+            Assert.DoesNotContain(Started, SiteStandIn.Comments(fm));
+
+            Ui.Click(Ui.Field<Button>(fm, "btn_msgbox01"));
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Row(fm, Started) != null));
+            Assert.True(Settings.Default.com_ckb_comid01);
+
+            var data = new DataObject(DataFormats.Text, "http://live.nicovideo.jp/watch/" + live + "?ref=top");
+            Ui.Call(fm, "btn_msgbox02_DragDrop", fm, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Count(c => c == Started) == 2));
+            Assert.Equal(live, Settings.Default.com_comid02);
+        }
+
+        [Fact]
+        public void TheFiveBoxViewJoinsAThirdBoxFromItsDialog()
+        {
+            site.Restart();
+            var fm = Ui.Start(s => s.setup_ckb_mode_view = true);
+            SiteStandIn.Login(fm);
+            Assert.True(Ui.WaitFor(() => Ui.Field<Button>(fm, "btn_msgbox03").Visible));
+            Ui.OnDialog<FmCommuSet2>(dlg =>
+            {
+                dlg.txb_co03.Text = SiteStandIn.Community;
+                Ui.Click(Ui.Field<Button>(dlg, "btn_set"));
+            });
+            Ui.Click(Ui.Field<Button>(fm, "btn_community"));
+
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Row(fm, Started) != null));
+            Assert.Equal("[03]", SiteStandIn.Row(fm, Started).Cells["mb_no"].Value);
+            Assert.True(Settings.Default.com_ckb_comid03);
+        }
+
+        [Fact]
+        public void TheBoxMenuPausesResumesAndDeletesAndTheXMenuReconnects()
+        {
+            var fm = Joined();
+            var box = Ui.Field<Button>(fm, "btn_msgbox01");
+            BoxMenu(fm);
+            Ui.Menu(fm, "cmsMI_Pause");
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Contains("配信者B さんのコメント取得を一時停止しました")));
+            Assert.True(Ui.WaitFor(() => box.Text == "PAUSE"));
+
+            Ui.Menu(fm, "cmsMI_Remove");
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Contains("配信者B さんのコメントを再取得します")), string.Join("|", SiteStandIn.Comments(fm)));
+
+            site.Command("comment " + SiteStandIn.Community + " 1000002 again");
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Row(fm, "again") != null));
+            Ui.Menu(fm, "cmsMI_Reconnect");
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).SequenceEqual(new[] { "配信者B さんのコメント取得を停止しました", "配信者B さんのコメントを再取得します", "again" })), string.Join("|", SiteStandIn.Comments(fm)));
+
+            Ui.Menu(fm, "cmsMI_Delete");
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Contains("配信者B さんのコメント取得を停止しました")));
+            Assert.Equal("", Settings.Default.com_comid01);
+            Assert.True(Ui.WaitFor(() => box.Text == ""));
+        }
+
+        [Fact]
+        public void TheCommentWindowPostsToOneBoxAndToSeveralPlainAnd184()
+        {
+            site.Restart();
+            site.Restart("co1000002");
+            var fm = LoggedIn();
+            SiteStandIn.Join(fm, SiteStandIn.Community, "co1000002");
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Count(c => c == Started) == 2));
+
+            Ui.Click(Ui.Field<Button>(fm, "btn_cmtwin"));
+            var win = fm.fmCmtwin;
+            Ui.Field<CheckBox>(win, "ckb_s1").Checked = true;
+            Ui.Field<TextBox>(win, "txb_comment").Text = "一枠へ";
+            Ui.Click(Ui.Field<Button>(win, "btn_send"));
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Row(fm, "一枠へ") != null));
+            var row = SiteStandIn.Row(fm, "一枠へ");
+            Assert.Equal("[01]", row.Cells["mb_no"].Value);
+            Assert.Equal("視聴者A", row.Cells["disp_name"].Value);
+            Assert.Equal(false, row.Cells["am"].Value);
+
+            Ui.Field<CheckBox>(win, "ckb_multi").Checked = true;
+            Ui.Field<CheckBox>(win, "ckb_s2").Checked = true;
+            Ui.Field<CheckBox>(win, "ckb_184").Checked = true;
+            Ui.Field<TextBox>(win, "txb_comment").Text = "二枠へ";
+            Ui.Click(Ui.Field<Button>(win, "btn_send"));
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Count(c => c == "二枠へ") == 2));
+            var rows = Ui.Field<DataGridView>(fm, "dgv_main_view").Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells["comment"].Value == "二枠へ").ToList();
+            Assert.Equal(new[] { "[01]", "[02]" }, rows.Select(r => (string)r.Cells["mb_no"].Value).OrderBy(n => n));
+            Assert.All(rows, r => Assert.Equal(true, r.Cells["am"].Value));
+            Ui.Click(Ui.Field<Button>(win, "btn_cancel"));
         }
     }
 }
