@@ -20,10 +20,26 @@ namespace NiCommentViewer
 
 	public class NotSelectableComboBox : ComboBox
 	{
+		private string textRaised;
+
 		public NotSelectableComboBox()
 		{
 			// The list can still be opened and chosen from but never takes keyboard focus.
 			SetStyle(ControlStyles.Selectable, false);
+		}
+
+		// A pick from a DropDownList changes Text, so TextChanged follows it as on Windows
+		// (Mono raises only SelectedIndexChanged there).
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			base.OnSelectedIndexChanged(e);
+			if (Text != textRaised) OnTextChanged(EventArgs.Empty);
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			textRaised = Text;
+			base.OnTextChanged(e);
 		}
 	}
 

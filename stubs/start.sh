@@ -2,7 +2,7 @@
 # Starts the viewer against the broadcast site's stand-in: builds both, makes and trusts the
 # stand-in's certificate, starts the stand-in on 127.0.0.1:18080 with the sample data of
 # stubs/SiteStandIn/site.txt (account viewer@example.com / password, community co1000001
-# with a running broadcast), builds the winmm.dll stand-in, and runs the viewer with
+# with a running broadcast), builds the winmm.dll and speech program stand-ins, and runs the viewer with
 # http_proxy pointing at the site's stand-in and LD_LIBRARY_PATH at the winmm stand-in.
 # Commands for the stand-in go to the FIFO stubs/run/site.in, for example:
 #   echo "comment co1000001 1000002 こんにちは" > stubs/run/site.in
@@ -10,6 +10,7 @@ set -euo pipefail
 root="$(cd "$(dirname "$0")/.." && pwd)"
 dotnet build "$root/src" -v q -nologo >/dev/null
 dotnet build "$root/stubs/SiteStandIn" -v q -nologo >/dev/null
+dotnet build "$root/stubs/BouyomiChan" -v q -nologo >/dev/null
 pfx="$("$root/stubs/cert.sh")"
 mkdir -p "$root/stubs/winmm/bin"
 gcc -shared -fPIC -o "$root/stubs/winmm/bin/libwinmm.so" "$root/stubs/winmm/winmm.c"

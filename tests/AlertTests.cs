@@ -123,7 +123,7 @@ namespace CommentViewer.Tests
             var list = Ui.Field<DataGridView>(win, "dgv_favorite_view");
 
             string error = null;
-            Ui.OnDialog<Form>(box => { error = Ui.Field<string>(box, "msgbox_text"); box.Close(); }, box => box.Text == "エラー");
+            Ui.OnMessage("エラー", text => error = text);
             input.Rows[0].Cells[0].Value = "community";
             Ui.Click(Ui.Field<Button>(win, "btn_add"));
             Assert.True(Ui.WaitFor(() => error != null));

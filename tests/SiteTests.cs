@@ -50,11 +50,7 @@ namespace CommentViewer.Tests
         {
             var fm = Ui.Start();
             string message = null;
-            Ui.OnDialog<Form>(box =>
-            {
-                message = Ui.Field<string>(box, "msgbox_text");
-                box.Close();
-            }, box => box.Text == "ログイン失敗");
+            Ui.OnMessage("ログイン失敗", text => message = text);
             SiteStandIn.Login(fm, SiteStandIn.Mail, "wrong");
 
             Assert.True(Ui.WaitFor(() => message != null));

@@ -88,8 +88,10 @@ namespace CommentViewer.Tests
             var timer = new Timer { Interval = 50 };
             T answered = null;
             int ticks = 0;
+            bool answering = false;
             timer.Tick += (s, e) =>
             {
+                if (answering) return;
                 if (answered != null && (answered.IsDisposed || !answered.Visible))
                 {
                     timer.Stop();
@@ -100,9 +102,28 @@ namespace CommentViewer.Tests
                 var dlg = answered ?? Application.OpenForms.OfType<T>().LastOrDefault(f => which == null || which(f));
                 if (dlg == null || !dlg.Visible) return;
                 answered = dlg;
+                answering = true;
                 answer(dlg);
+                answering = false;
             };
             timer.Start();
+        }
+
+        /// <summary>Answers the next folder picker (Mono's FolderBrowserDialog) with a folder.</summary>
+        public static void OnFolderDialog(string folder)
+        {
+            OnDialog<Form>(form =>
+            {
+                var owner = Field<CommonDialog>(form, "owner");
+                owner.GetType().GetField("selectedPath", All).SetValue(owner, folder);
+                form.DialogResult = DialogResult.OK;
+            }, form => form.GetType().Name == "DialogForm");
+        }
+
+        /// <summary>Answers the next message box with OK and gives its text to got.</summary>
+        public static void OnMessage(string caption, Action<string> got)
+        {
+            OnDialog<Form>(box => { got(Field<string>(box, "msgbox_text")); box.Close(); }, box => box.Text == caption);
         }
 
         public static void Pump(int milliseconds = 100)
