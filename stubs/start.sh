@@ -2,8 +2,9 @@
 # Starts the viewer against the broadcast site's stand-in: builds both, makes and trusts the
 # stand-in's certificate, starts the stand-in on 127.0.0.1:18080 with the sample data of
 # stubs/SiteStandIn/site.txt (account viewer@example.com / password, community co1000001
-# with a running broadcast), builds the winmm.dll and speech program stand-ins, and runs the viewer with
-# http_proxy pointing at the site's stand-in and LD_LIBRARY_PATH at the winmm stand-in.
+# with a running broadcast), builds the stand-ins for winmm.dll, the speech program and
+# cmd.exe/vlc.exe/rtmpdump.exe, and runs the viewer with http_proxy pointing at the site's
+# stand-in, LD_LIBRARY_PATH at the winmm stand-in and PATH at the cmd.exe stand-in's folder.
 # Commands for the stand-in go to the FIFO stubs/run/site.in, for example:
 #   echo "comment co1000001 1000002 こんにちは" > stubs/run/site.in
 set -euo pipefail
@@ -11,6 +12,7 @@ root="$(cd "$(dirname "$0")/.." && pwd)"
 dotnet build "$root/src" -v q -nologo >/dev/null
 dotnet build "$root/stubs/SiteStandIn" -v q -nologo >/dev/null
 dotnet build "$root/stubs/BouyomiChan" -v q -nologo >/dev/null
+dotnet build "$root/stubs/HostPrograms" -v q -nologo >/dev/null
 pfx="$("$root/stubs/cert.sh")"
 mkdir -p "$root/stubs/winmm/bin"
 gcc -shared -fPIC -o "$root/stubs/winmm/bin/libwinmm.so" "$root/stubs/winmm/winmm.c"
@@ -26,4 +28,4 @@ until grep -q ready "$run/site.out" 2>/dev/null; do sleep 0.2; done
 echo "start co1000001 テスト放送" >&3
 
 cd "$root/src/bin/Debug/net48"
-LD_LIBRARY_PATH="$root/stubs/winmm/bin" http_proxy=http://127.0.0.1:18080 MONO_IOMAP=all mono CommentViewer.exe
+PATH="$root/stubs/HostPrograms/bin/Debug/net48:$PATH" LD_LIBRARY_PATH="$root/stubs/winmm/bin" http_proxy=http://127.0.0.1:18080 MONO_IOMAP=all mono CommentViewer.exe
