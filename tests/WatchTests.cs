@@ -114,5 +114,23 @@ namespace CommentViewer.Tests
             Assert.False(FmBrowser.chkActive(0));
             Assert.True(FmBrowser.chkActive(1));
         }
+    
+        [Fact]
+        public void AnAlertForAFavouriteWithPlaySetStartsVlc()
+        {
+            site.Command("end co1000002");
+            var fm = Ui.Start(s =>
+            {
+                s.setup_ckb_vlc = true;
+                s.setup_str_vlc_path = Hosts;
+                s.list_favorite = "co1000002\t第二コミュニティ\t1\t0\t1";
+            });
+            SiteStandIn.Login(fm);
+            Assert.True(Ui.WaitFor(() => clsNicoAccess.alertTimerFlg));
+
+            string live = null;
+            var output = ChildOutput(() => live = site.Command("start co1000002").Split(' ')[2], "cmd.exe");
+            Assert.Contains("rtmpdump -vr rtmp://127.0.0.1:1935/live/" + live + " -N", output);
+        }
     }
 }
