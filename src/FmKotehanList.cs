@@ -631,6 +631,7 @@ namespace NiCommentViewer
                     i--;//削除した位置を再確認
                 }
 			}
+			FmMain.saveKotehanList();//リスト保存
 					switch ( cmb_mode.SelectedIndex )
                     {
                         //--- 184
