@@ -169,8 +169,9 @@ namespace CommentViewer.Tests
         }
 
         [Fact]
-        public void TheSettingsWindowAppliesNewestFirstAlwaysOnTopAndTranslucency()
+        public void TheSettingsWindowAppliesNewestFirstOnTopTranslucencyAndLogFolder()
         {
+            var folder = Path.GetTempPath();
             var fm = Ui.Start(s => s.col_Opacity = 60);
             Comment(fm, 1, 1, "1000002", "常連C", "一つ目");
             Comment(fm, 1, 2, "1000002", "常連C", "二つ目");
@@ -179,6 +180,9 @@ namespace CommentViewer.Tests
                 setup.ckb_desc.Checked = true;
                 setup.chk_front.Checked = true;
                 setup.ckb_cv_opacity.Checked = true;
+                setup.ckb_bw_opacity.Checked = true;
+                Ui.OnFolderDialog(folder);
+                Ui.Click(Ui.Field<Button>(setup, "btn_comsave_path"));
                 Ui.Click(Ui.Field<Button>(setup, "btn_set"));
             });
             Ui.Click(Ui.Field<Button>(fm, "btn_setup"));
@@ -186,6 +190,8 @@ namespace CommentViewer.Tests
             Assert.True(Settings.Default.setup_ckb_desc);
             Assert.True(Settings.Default.setup_ckb_front);
             Assert.True(Settings.Default.setup_ckb_cv_opacity);
+            Assert.True(Settings.Default.setup_ckb_bw_opacity);
+            Assert.Equal(folder, Settings.Default.comlog_path);
             Assert.True(fm.TopMost);
             Assert.Equal(0.6, fm.Opacity, 2);
             Assert.Empty(Grid(fm).Rows.Cast<DataGridViewRow>());
