@@ -237,14 +237,14 @@ namespace CommentViewer.Tests
             var box = Ui.Field<Button>(fm, "btn_msgbox01");
             BoxMenu(fm);
             Ui.Menu(fm, "cmsMI_Pause");
-            Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Contains("配信者B さんのコメント取得を一時停止しました")));
-            Assert.True(Ui.WaitFor(() => box.Text == "PAUSE"));
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Contains("配信者B さんのコメント取得を一時停止しました")), "paused: " + string.Join("|", SiteStandIn.Comments(fm)));
+            Assert.True(Ui.WaitFor(() => box.Text == "PAUSE"), "button: " + box.Text);
 
             Ui.Menu(fm, "cmsMI_Remove");
             Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Contains("配信者B さんのコメントを再取得します")), string.Join("|", SiteStandIn.Comments(fm)));
 
             site.Command("comment " + SiteStandIn.Community + " 1000002 again");
-            Assert.True(Ui.WaitFor(() => SiteStandIn.Row(fm, "again") != null));
+            Assert.True(Ui.WaitFor(() => SiteStandIn.Row(fm, "again") != null), "again: " + string.Join("|", SiteStandIn.Comments(fm)));
             Ui.Menu(fm, "cmsMI_Reconnect");
             Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).SequenceEqual(new[] { "配信者B さんのコメント取得を停止しました", "配信者B さんのコメントを再取得します", "again" })), string.Join("|", SiteStandIn.Comments(fm)));
 

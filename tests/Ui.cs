@@ -36,6 +36,12 @@ namespace CommentViewer.Tests
 
         public static void CloseAll()
         {
+            // A closed window's boxes and alert connection would go on feeding the next test's
+            // window (clsNicoAccess keeps the newest FmMain), so they are stopped first.
+            foreach (var fm in Application.OpenForms.OfType<FmMain>().ToList())
+                foreach (var box in Field<clsNicoAccess[]>(fm, "clsMsgBox_Pack"))
+                    box.streamStop(0);
+            clsNicoAccess.streamStop_Alert();
             foreach (var f in Application.OpenForms.Cast<Form>().Reverse().ToList())
             {
                 f.Close();
