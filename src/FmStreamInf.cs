@@ -162,7 +162,7 @@ namespace NiCommentViewer
             this.lbl_si_comname.BackColor = System.Drawing.Color.SteelBlue;
             this.lbl_si_comname.Location = new System.Drawing.Point(82, 56);
             this.lbl_si_comname.Name = "lbl_si_comname";
-            this.lbl_si_comname.Size = new System.Drawing.Size(270, 14);
+            this.lbl_si_comname.Size = new System.Drawing.Size(270, 18);
             this.lbl_si_comname.Text = "";
             this.lbl_si_comname.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseDown);
             this.lbl_si_comname.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseMove);
@@ -173,7 +173,7 @@ namespace NiCommentViewer
             this.lbl_si_owner.BackColor = System.Drawing.Color.SteelBlue;
             this.lbl_si_owner.Location = new System.Drawing.Point(82, 78);
             this.lbl_si_owner.Name = "lbl_si_owner";
-            this.lbl_si_owner.Size = new System.Drawing.Size(270, 14);
+            this.lbl_si_owner.Size = new System.Drawing.Size(270, 18);
             this.lbl_si_owner.Text = "";
             this.lbl_si_owner.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseDown);
             this.lbl_si_owner.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseMove);

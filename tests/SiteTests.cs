@@ -141,10 +141,13 @@ namespace CommentViewer.Tests
 
             FmStreamInf shown = null;
             string[] texts = null;
+            var roomy = false;
             Ui.OnDialog<FmStreamInf>(dlg =>
             {
                 shown = dlg;
                 texts = new[] { dlg.lbl_si_no.Text, dlg.lbl_si_comid.Text, dlg.lbl_si_comname.Text, dlg.lbl_si_owner.Text, dlg.rtb_si_title.Text, dlg.rtb_si_description.Text };
+                // Mono draws nothing in a fixed-size label that is not taller than its text
+                roomy = new[] { dlg.lbl_si_comname, dlg.lbl_si_owner }.All(l => l.Height > TextRenderer.MeasureText(l.Text, l.Font).Height);
                 Assert.NotNull(dlg.pcb_si_icon.Image);
                 Ui.Click(Ui.Field<Button>(dlg, "btn_cancel"));
             });
@@ -152,6 +155,7 @@ namespace CommentViewer.Tests
 
             Assert.Equal(new[] { "[01]", "co1000001", "テストコミュニティ", "配信者：配信者B", "テスト放送" }, texts.Take(5));
             Assert.Contains("雑談と作業の配信をしています", texts[5]);
+            Assert.True(roomy);
         }
     
         [Fact]

@@ -21,6 +21,8 @@ namespace CommentViewer.Tests
             var win = fm.fmSetColor;
             Assert.True(FmSetColor.chkActive());
             Assert.Equal(0, win.cmb_color.SelectedIndex);
+            // Mono's list draws no text in rows that are not taller than it
+            Assert.True(win.cmb_color.ItemHeight > TextRenderer.MeasureText((string)win.cmb_color.Items[1], win.cmb_color.Font).Height);
 
             win.cmb_color.SelectedIndex = 5;
             Ui.Pump();
