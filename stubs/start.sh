@@ -28,4 +28,7 @@ until grep -q ready "$run/site.out" 2>/dev/null; do sleep 0.2; done
 echo "start co1000001 テスト放送" >&3
 
 cd "$root/src/bin/Debug/net48"
-PATH="$root/stubs/HostPrograms/bin/Debug/net48:$PATH" LD_LIBRARY_PATH="$root/stubs/winmm/bin" http_proxy=http://127.0.0.1:18080 MONO_IOMAP=all mono CommentViewer.exe
+PATH="$root/stubs/HostPrograms/bin/Debug/net48:$PATH" LD_LIBRARY_PATH="$root/stubs/winmm/bin" http_proxy=http://127.0.0.1:18080 MONO_IOMAP=all mono "$PWD/CommentViewer.exe"
+# 再起動 and 再ログイン (Application.Restart) start a new instance and end this one: the stand-in
+# stays up until no instance runs.
+while pgrep -f "$PWD/CommentViewer.exe" >/dev/null; do sleep 1; done
