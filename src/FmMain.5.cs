@@ -20,12 +20,17 @@ namespace NiCommentViewer
 
 	public class NotSelectableComboBox : ComboBox
 	{
+		// Mono measures a list row on Latin text, too low for Japanese text in a font with tall
+		// lines, so such rows were drawn blank; this fits the program's 9 pt fonts.
+		public const int ITEM_HEIGHT = 18;
+
 		private string textRaised;
 
 		public NotSelectableComboBox()
 		{
 			// The list can still be opened and chosen from but never takes keyboard focus.
 			SetStyle(ControlStyles.Selectable, false);
+			ItemHeight = ITEM_HEIGHT;
 		}
 
 		// A pick from a DropDownList changes Text, so TextChanged follows it as on Windows

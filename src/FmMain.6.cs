@@ -819,7 +819,7 @@ namespace NiCommentViewer
             this.dgv_main_view.RowHeadersVisible = false;
             this.dgv_main_view.RowHeadersWidth = 20;
             this.dgv_main_view.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            this.dgv_main_view.RowTemplate.Height = 21;
+            this.dgv_main_view.RowTemplate.Height = 22;
             this.dgv_main_view.Size = new System.Drawing.Size(598, 259);
             this.dgv_main_view.TabIndex = 25;
             this.dgv_main_view.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgv_main_view_MouseDown);

@@ -223,6 +223,7 @@ namespace NiCommentViewer
             this.dgv_favorite_view.Size = new System.Drawing.Size(392, 140);
             this.dgv_favorite_view.TabIndex = 0;
             this.dgv_favorite_view.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_favorite_view_CellValueChanged);
+            this.dgv_favorite_view.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgv_EditingControlShowing);
             // 
             // pnl_bottom
             // 
@@ -275,6 +276,7 @@ namespace NiCommentViewer
             this.dgv_input.Size = new System.Drawing.Size(333, 22);
             this.dgv_input.TabIndex = 29;
             this.dgv_input.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_input_CellValueChanged);
+            this.dgv_input.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgv_EditingControlShowing);
             // 
             // dataGridViewTextBoxColumn2
             // 

@@ -525,6 +525,14 @@ namespace NiCommentViewer
             }
         }
 
+        /// <summary>
+        /// 自動接続のリスト：NotSelectableComboBox と同じ行の高さにする
+        /// </summary>
+        private void dgv_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (e.Control is ComboBox) ((ComboBox)e.Control).ItemHeight = NotSelectableComboBox.ITEM_HEIGHT;
+        }
+
         private void dgv_favorite_view_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (!flgInit)

@@ -370,7 +370,6 @@ namespace NiCommentViewer
             "テーマ16",
             "テーマ17",
             "テーマ18"});
-            this.cmb_color.ItemHeight = 18;
             this.cmb_color.Location = new System.Drawing.Point(70, 30);
             this.cmb_color.MaxDropDownItems = 19;
             this.cmb_color.Name = "cmb_color";

@@ -122,6 +122,13 @@ namespace CommentViewer.Tests
             var input = Ui.Field<DataGridView>(win, "dgv_input");
             var list = Ui.Field<DataGridView>(win, "dgv_favorite_view");
 
+            // Mono's list draws no text in rows that are not taller than it
+            input.CurrentCell = input.Rows[0].Cells[3];
+            input.BeginEdit(false);
+            var connect = (ComboBox)input.EditingControl;
+            Assert.True(connect.ItemHeight > TextRenderer.MeasureText("しない", connect.Font).Height);
+            input.CancelEdit();
+
             string error = null;
             Ui.OnMessage("エラー", text => error = text);
             input.Rows[0].Cells[0].Value = "community";

@@ -81,6 +81,7 @@ namespace CommentViewer.Tests
             var fm = LoggedIn();
             SiteStandIn.Join(fm, "co1000002");
             Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Contains("co1000002 の配信が見つかりませんでした")));
+            Assert.True(Ui.Drawn(SiteStandIn.Row(fm, "co1000002 の配信が見つかりませんでした").Cells["disp_name"]));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -140,6 +141,22 @@ namespace CommentViewer.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(5);
             } while (DateTime.Now < end);
+        }
+
+        /// <summary>Whether the grid draws anything in the cell (Mono leaves out text that does not fit the row).</summary>
+        public static bool Drawn(DataGridViewCell cell)
+        {
+            var grid = cell.DataGridView;
+            var area = grid.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+            using (var image = new Bitmap(grid.Width, grid.Height))
+            {
+                grid.DrawToBitmap(image, new Rectangle(Point.Empty, grid.Size));
+                var back = image.GetPixel(area.Right - 3, area.Bottom - 3);
+                for (int x = area.Left + 1; x < area.Right - 1; x++)
+                    for (int y = area.Top + 1; y < area.Bottom - 1; y++)
+                        if (image.GetPixel(x, y) != back) return true;
+            }
+            return false;
         }
 
         /// <summary>Pumps until the condition holds or the time is up.</summary>
