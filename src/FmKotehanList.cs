@@ -885,6 +885,7 @@ namespace NiCommentViewer
             this.no.HeaderText = "No";
             this.no.Name = "no";
             this.no.ReadOnly = true;
+            this.no.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.no.Width = 40;
             // 
             // id
@@ -913,6 +914,7 @@ namespace NiCommentViewer
             this.set_time.HeaderText = "登録日時";
             this.set_time.Name = "set_time";
             this.set_time.ReadOnly = true;
+            this.set_time.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.set_time.Width = 110;
             // 
             // pnl_bottom

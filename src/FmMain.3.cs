@@ -37,7 +37,7 @@ namespace NiCommentViewer
                             flName == "pnl_right" ||
                             flName == "pnl_corner")
                         {
-                            fm.BackColor = getColor(edit_mode, 0);
+                            fmControl.BackColor = getColor(edit_mode, 0);
                         }
                         else
                         {

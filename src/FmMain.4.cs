@@ -59,8 +59,8 @@ namespace NiCommentViewer
             dgvr.Cells[col_num++].Value = "[" + st_cdd.mb_no.ToString("D2") + "]";
             dgvr.Cells[col_num++].Value = st_cdd.cmt_no.ToString("D5");
 
-            // The icon cell is filled only when a URL is present. With an empty URL col_num does
-            // not advance, so every later value lands one column to the left.
+            // The icon cell is filled only when a URL is present; with an empty URL it stays empty
+            // and col_num still moves past it.
             if (st_cdd.us_img_url != "")
             {
                 // The icon is requested as a square whose side is the us_img column width.
@@ -71,8 +71,9 @@ namespace NiCommentViewer
                     // URL in htNicoUserImage, so later comments from the same user reuse it.
                     htNicoUserImage[st_cdd.us_img_url] = img = getImage("https://secure-dcdn.cdn.nimg.jp/nicoaccount/usericon/defaults/blank.jpg", dgv_main_view.Columns["us_img"].Width, dgv_main_view.Columns["us_img"].Width);
                 }
-                dgvr.Cells[col_num++].Value = img;
+                dgvr.Cells[col_num].Value = img;
             }
+            col_num++;
 
             dgvr.Cells[col_num++].Value = st_cdd.us_id;
             dgvr.Cells[col_num++].Value = st_cdd.disp_name;
@@ -152,7 +153,7 @@ namespace NiCommentViewer
                     fw_data += dgvr.Cells[3].Value == null ? "" : (string)dgvr.Cells[3].Value;
                     fw_data += "\t";
                     // The image field logs the URL rather than the cell, because the cell holds an
-                    // Image or, when there is no icon, a shifted value.
+                    // Image or, when there is no icon, nothing.
                     fw_data += st_cdd.us_img_url == null ? "" : st_cdd.us_img_url;
                     fw_data += "\t";
                     fw_data += dgvr.Cells[5].Value == null ? "" : (string)dgvr.Cells[5].Value;
@@ -251,8 +252,9 @@ namespace NiCommentViewer
             dgv_main_view.Rows[selectRow].Cells["mode"].Value = "10";
             // The bundled information icon is scaled to a square with side SELECT_COLOR_TYPE_NUM
             // pixels.
-            Bitmap img = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("NiCommentViewer.information.png"));
-            dgv_main_view.Rows[selectRow].Cells["us_img"].Value = new Bitmap(img, SELECT_COLOR_TYPE_NUM, SELECT_COLOR_TYPE_NUM);
+            using (Stream imgStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("NiCommentViewer.information.png"))
+            using (Bitmap img = new Bitmap(imgStream))
+                dgv_main_view.Rows[selectRow].Cells["us_img"].Value = new Bitmap(img, SELECT_COLOR_TYPE_NUM, SELECT_COLOR_TYPE_NUM);
 
             switch (st_cdd.mode)
             {
@@ -294,11 +296,9 @@ namespace NiCommentViewer
                 else
                 {
                     path += "\\nicomix_autolog_" + date + ".ncm";
-                    // This header uses commas, unlike the tab-separated header in
-                    // outputMainView_Comment_DGV. The header is written only when the daily file
-                    // is created, so the file's first notice or comment decides which header it
-                    // gets.
-                    fw_title = "WriteTime, ComID, MB, No, Img, ID, Name, User Name, KoteHan, Connect, Time, 184, Inf";
+                    // The same tab-separated header as in outputMainView_Comment_DGV; it is written
+                    // only when the daily file is created.
+                    fw_title = "WriteTime\tComID\tMB\tNo\tImg\tID\tName\tUserName\tKoteHan\tConnect\tTime\t184\tInf";
                     fw_data += dgv_main_view.Rows[selectRow].Cells[0].Value == null ? "" : (string)dgv_main_view.Rows[selectRow].Cells[0].Value;
                     fw_data += "\t";
                     fw_data += dgv_main_view.Rows[selectRow].Cells[1].Value == null ? "" : (string)dgv_main_view.Rows[selectRow].Cells[1].Value;
@@ -878,10 +878,6 @@ namespace NiCommentViewer
                     Properties.Settings.Default.com_comid05 = form_comu.txb_co05.Text;
                     Properties.Settings.Default.Save();
 
-                    // The dialogs are disposed only on OK; on Cancel they are left for the garbage
-                    // collector.
-                    form_comu.Dispose();
-
                     // Each box is restarted or stopped after saving, so setting changes take
                     // effect at once.
                     for (int i = 1; i < maxMsgBox; i++)
@@ -889,6 +885,8 @@ namespace NiCommentViewer
                         msgboxControlProc(i);
                     }
                 }
+                // The dialogs are disposed whether they end with OK or Cancel.
+                form_comu.Dispose();
             }
             else
             {
@@ -906,13 +904,12 @@ namespace NiCommentViewer
                     Properties.Settings.Default.com_comid02 = form_comu.txb_co02.Text;
                     Properties.Settings.Default.Save();
 
-                    form_comu.Dispose();
-
                     for (int i = 1; i < maxMsgBox; i++)
                     {
                         msgboxControlProc(i);
                     }
                 }
+                form_comu.Dispose();
             }
         }
 

@@ -390,7 +390,7 @@ namespace NiCommentViewer
 									dgv_main_view.Rows[ix].Cells["disp_name"].Value = kotehan;
 								} else {
 									dgv_main_view.Rows[ix].Cells["disp_name"].Value = dgv_main_view.Rows[ix].Cells["us_id"].Value;
-									if ((string)dgv_main_view.Rows[ix].Cells["us_name"].Value != "") dgv_main_view.Rows[ix].Cells["disp_name"].Value = dgv_main_view.Rows[ix].Cells["us_name"].Value;
+									if (!string.IsNullOrEmpty((string)dgv_main_view.Rows[ix].Cells["us_name"].Value)) dgv_main_view.Rows[ix].Cells["disp_name"].Value = dgv_main_view.Rows[ix].Cells["us_name"].Value;
 								}
 							}
 						}

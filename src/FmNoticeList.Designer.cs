@@ -366,6 +366,7 @@ namespace NiCommentViewer
             this.name.HeaderText = "名前";
             this.name.Name = "name";
             this.name.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.name.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // notice
             // 

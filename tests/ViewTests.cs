@@ -14,13 +14,13 @@ namespace CommentViewer.Tests
         public void Dispose() => Ui.CloseAll();
 
         /// <summary>A comment row, shown as clsNicoAccess shows one.</summary>
-        static void Comment(FmMain fm, int box, int no, string id, string name, string text, bool anonymous = false)
+        static void Comment(FmMain fm, int box, int no, string id, string name, string text, bool anonymous = false, string icon = "file:///nonexistent.png")
         {
             var c = new FmMain.ST_CommentDispData
             {
                 mode = FmMain.outputMV_COMMENT, mb_no = box, cmt_no = no, us_id = id, us_name = anonymous ? "" : name, kh_name = "",
                 disp_name = name, comment = text, anonymous = anonymous, com_id = "co1000001", write_time = DateTime.Now.ToString(),
-                us_img_url = "file:///nonexistent.png",
+                us_img_url = icon,
             };
             fm.outputMainView(c);
             Ui.Pump();
@@ -45,14 +45,23 @@ namespace CommentViewer.Tests
             Assert.StartsWith("1000002\tジョン\t", Settings.Default.list_kotehan);
             Assert.Equal("ジョン", Grid(fm).Rows[0].Cells["disp_name"].Value);
 
-            list.Rows[0].Cells["kotehan"].Value = "ジョン二世";
+            // A click on the No header leaves the rows in list order, so edits and deletes reach
+            // the entry of their own row.
+            input.Rows[0].Cells[0].Value = "1000003";
+            input.Rows[0].Cells[1].Value = "ボブ";
+            Ui.Click(Ui.Field<Button>(win, "btn_add"));
+            Ui.Call(list, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(0, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
+            var john = list.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["id"].Value == "1000002");
+            john.Cells["kotehan"].Value = "ジョン二世";
+            Assert.Equal(new[] { "1000003", "1000002" }, FmMain.listKotehan.Select(k => k.id));
             Assert.StartsWith("1000002\tジョン二世\t", Settings.Default.list_kotehan);
             Assert.Equal("ジョン二世", Grid(fm).Rows[0].Cells["disp_name"].Value);
 
-            list.Rows[0].Selected = true;
+            list.ClearSelection();
+            john.Selected = true;
             Ui.Click(Ui.Field<Button>(win, "btn_del"));
-            Assert.Empty(FmMain.listKotehan);
-            Assert.Equal("", Settings.Default.list_kotehan);
+            Assert.Equal(new[] { "ボブ" }, FmMain.listKotehan.Select(k => k.kotehan));
+            Assert.StartsWith("1000003\tボブ\t", Settings.Default.list_kotehan);
             Assert.Equal("常連C", Grid(fm).Rows[0].Cells["disp_name"].Value);
 
             win.cmb_mode.SelectedIndex = FmKotehanList.VIEW_MODE_KOTEHAN184;
@@ -61,7 +70,7 @@ namespace CommentViewer.Tests
             Ui.Click(Ui.Field<Button>(win, "btn_add"));
             Assert.Equal("名無し", FmMain.listKotehan184[0].kotehan);
             Assert.StartsWith("a1b2c3d4\t名無し\t", Settings.Default.list_kotehan_184);
-            Assert.Empty(FmMain.listKotehan);
+            Assert.Single(FmMain.listKotehan);
         }
 
         [Fact]
@@ -153,9 +162,10 @@ namespace CommentViewer.Tests
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "comlog" + Guid.NewGuid().ToString("N"))).FullName;
             var fm = Ui.Start(s => { s.comlog_path = folder; s.comlog_auto_output = true; s.comlog_mode_text = true; });
             Comment(fm, 1, 1, "1000002", "常連C", "自動で残る");
-            Comment(fm, 2, 1, "1000003", "別枠", "二枠のもの");
+            Comment(fm, 2, 1, "1000003", "別枠", "二枠のもの", icon: "");
             var auto = Directory.GetFiles(folder, "*autolog_*.txt").Single();
             Assert.Contains("\t常連C\t自動で残る", File.ReadAllText(auto));
+            Assert.Contains("\t別枠\t二枠のもの", File.ReadAllText(auto));
 
             Settings.Default.comlog_mode_text = false;
             typeof(ContextMenuStrip).GetField("source_control", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
