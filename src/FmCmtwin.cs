@@ -19,7 +19,6 @@ namespace NiCommentViewer
             fmMain = fm;
             ckb_front.Checked = Properties.Settings.Default.cmt_ckb_front;
             ckb_184.Checked = Properties.Settings.Default.cmt_ckb_184;
-            ckb_front.Checked = Properties.Settings.Default.setup_ckb_front;
             // This is applied after the checkbox is loaded so TopMost matches the restored
             // setting.
             cngTopmost();

@@ -350,7 +350,7 @@ public partial class FmNotice : Form {
         //-------------------------------------------------------
         private void ckb_alert_follow_CheckedChanged(object sender, EventArgs e) {
             if(!flgInit) {
-                Properties.Settings.Default.notice_detection_follow = cmsMI_Target_Follow.Checked;
+                Properties.Settings.Default.notice_detection_follow = ckb_alert_follow.Checked;
                 Properties.Settings.Default.Save();
             }
         }
@@ -360,7 +360,7 @@ public partial class FmNotice : Form {
         //-------------------------------------------------------
         private void ckb_alert_list_CheckedChanged(object sender, EventArgs e) {
             if(!flgInit) {
-                Properties.Settings.Default.notice_detection_favorite = ckb_alert_follow.Checked;
+                Properties.Settings.Default.notice_detection_favorite = ckb_alert_list.Checked;
                 Properties.Settings.Default.Save();
             }
         }

@@ -1007,7 +1007,7 @@ namespace NiCommentViewer
                             }
                             // A thread reply without a ticket or server_time cannot be used to
                             // post, so the box is reset to INITIAL.
-                            if((stNicoMS.ticket == "") || (stNicoMS.server_time == ""))
+                            if(string.IsNullOrEmpty(stNicoMS.ticket) || string.IsNullOrEmpty(stNicoMS.server_time))
                             {
                                 streamSock.Close();
                                 streamInfoInit();
@@ -1346,10 +1346,10 @@ namespace NiCommentViewer
                                         //コメント読み上げ
                                         if(Properties.Settings.Default.setup_ckb_read)
                                         {       //チェックON
-                                            // Only chats numbered at or above last_res are read
-                                            // aloud, so the backlog fetched on connect stays
-                                            // silent. "/hb ifseetno" lines are skipped as well.
-                                            if((int.Parse(no) >= int.Parse(stNicoMS.last_res)) && (!xmlDoc.InnerText.StartsWith("/hb ifseetno")))
+                                            // Only chats numbered above last_res are read aloud,
+                                            // so the backlog fetched on connect stays silent.
+                                            // "/hb ifseetno" lines are skipped as well.
+                                            if((int.Parse(no) > int.Parse(stNicoMS.last_res)) && (!xmlDoc.InnerText.StartsWith("/hb ifseetno")))
                                             {
                                                 if((Properties.Settings.Default.setup_ckb_read_viewing == true) || (fmMain.brouserCheckViewComID(this.nicoComID) == FmMain.BROUSER_CHECK_VIEW.NONE))
                                                 {
@@ -1409,16 +1409,19 @@ namespace NiCommentViewer
                     }
                 }
 
-                // A normal end, where Receive returns 0, shuts down and clears the socket. A null
-                // streamSock in the catch below rethrows.
+                // A normal end, where Receive returns 0, shuts down and clears the socket.
                 streamSock.Shutdown(SocketShutdown.Both);
                 streamSock.Close();
                 streamSock = null;
             }
             catch(Exception)
             {
-                streamSock.Shutdown(SocketShutdown.Both);
-                streamSock.Close();
+                // A socket that never connected, or that a stop or /disconnect has disconnected,
+                // is closed without Shutdown, which would throw on it.
+                if((streamSock != null) && streamSock.Connected) streamSock.Shutdown(SocketShutdown.Both);
+                if(streamSock != null) streamSock.Close();
+                // A box that /disconnect ended or a stop paused keeps its status and info.
+                if((stMsgboxSts.status == ST_MsgboxSts.FINISH) || (stMsgboxSts.status == ST_MsgboxSts.PAUSE)) return false;
                 streamInfoInit();
                 stMsgboxSts.status = ST_MsgboxSts.INITIAL;
                 return false;
@@ -1768,6 +1771,7 @@ namespace NiCommentViewer
             }
             catch(Exception)
             {
+                if(streamSock_ALT != null) streamSock_ALT.Close();
                 alertTimerFlg = false;  //受信終了
                 tskAltStream = null;    //受信終了
                 return false;

@@ -173,10 +173,12 @@ namespace CommentViewer.Tests
             Assert.True(Ui.WaitFor(() => (tip.GetToolTip(Ui.Field<Button>(fm, "btn_msgbox01")) ?? "").Contains("視聴者数：1\u3000コメント数：2")));
             Assert.True(label.Visible);
 
+            var socket = Ui.Field<System.Net.Sockets.Socket>(box, "streamSock");
             site.Command("end " + SiteStandIn.Community);
             Assert.True(Ui.WaitFor(() => !label.Visible));
             Assert.Contains("配信者B さんの配信が終了しました", SiteStandIn.Comments(fm));
             Assert.Equal("END", Ui.Field<Button>(fm, "btn_msgbox01").Text);
+            Assert.True(Ui.WaitFor(() => { try { return socket.Available < 0; } catch (ObjectDisposedException) { return true; } }), "the ended broadcast's socket is closed");
         }
     
         const string Started = "配信者B さんのコメントを取得します";
@@ -268,8 +270,11 @@ namespace CommentViewer.Tests
             SiteStandIn.Join(fm, SiteStandIn.Community, "co1000002");
             Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Count(c => c == Started) == 2));
 
+            Settings.Default.cmt_ckb_front = true;
             Ui.Click(Ui.Field<Button>(fm, "btn_cmtwin"));
             var win = fm.fmCmtwin;
+            Assert.True(win.TopMost);
+            Assert.True(Settings.Default.cmt_ckb_front);
             Ui.Field<CheckBox>(win, "ckb_s1").Checked = true;
             Ui.Field<TextBox>(win, "txb_comment").Text = "一枠へ";
             Ui.Click(Ui.Field<Button>(win, "btn_send"));

@@ -99,6 +99,13 @@ namespace CommentViewer.Tests
             Assert.False(Ui.Field<ToolStripMenuItem>(fm.fmNotice, "cmsMI_Target_Follow").Checked);
             Assert.True(Ui.Field<ToolStripMenuItem>(fm.fmNotice, "cmsMI_Target_Favorite").Checked);
             Assert.False(Ui.Field<ToolStripMenuItem>(fm.fmNotice, "cmsMI_Popup").Checked);
+
+            // The follow and favourite checkboxes each save their own choice.
+            Ui.Field<CheckBox>(fm.fmNotice, "ckb_alert_follow").Checked = true;
+            Ui.Field<CheckBox>(fm.fmNotice, "ckb_alert_list").Checked = true;
+            Ui.Field<CheckBox>(fm.fmNotice, "ckb_alert_list").Checked = false;
+            Assert.True(Settings.Default.notice_detection_follow);
+            Assert.False(Settings.Default.notice_detection_favorite);
         }
     }
 }
