@@ -12,8 +12,8 @@ namespace NiCommentViewer {
     private const string FEATURE_BROWSER_EMULATION 
       = @"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION";
     /// <summary>
-    /// The key is opened per instance, so each window holds its own handle; only the window that
-    /// closes last closes its handle.
+    /// The key is opened per instance, so each window holds its own handle and closes it when it
+    /// closes.
     /// </summary>
     RegistryKey regkey=Registry.CurrentUser.CreateSubKey(FEATURE_BROWSER_EMULATION);
     string process_name = System.Diagnostics.Process.GetCurrentProcess()
@@ -44,6 +44,7 @@ namespace NiCommentViewer {
 
     private bool maxBWSize;
     private bool flgFirst;
+    private bool flgLogin;      //ログインフォーム送信済み
     private Point mousePoint;
 
     private System.ComponentModel.IContainer components;
@@ -155,7 +156,7 @@ namespace NiCommentViewer {
     private void webBrowser_DocumentCompleted(object sender,
                              WebBrowserDocumentCompletedEventArgs e) {
       // Each matching page sets the size once, scrolls the player into view and clicks the login
-      // link; the login page itself is filled and submitted. Sizing only on the first completed
+      // link; the login page itself is filled and submitted once. Sizing only on the first completed
       // document keeps later loads, such as the login round trip, from undoing a user resize.
       string url=this.webBrowser.Url.ToString();
 
@@ -187,7 +188,8 @@ namespace NiCommentViewer {
           }
         }
       }
-      if(url.IndexOf("https://account.nicovideo.jp/login")>=0) {
+      if(url.StartsWith("https://account.nicovideo.jp/login") && !this.flgLogin) {
+        this.flgLogin=true;
         HtmlElementCollection collection=this.webBrowser.Document.All;
         // Only the first element named mail_tel or password is filled; if either is missing,
         // indexing [0] throws.
@@ -225,8 +227,8 @@ namespace NiCommentViewer {
       if(ActiveBrowser==0){
         regkey.DeleteValue(process_name);
         regkey.DeleteValue(process_dbg_name);
-        regkey.Close();
       }
+      regkey.Close();
       // WebブラウザコントロールのIE8対応
 
       this.Url="";
@@ -235,8 +237,9 @@ namespace NiCommentViewer {
     // [R]ボタンをクリック：リフレッシュ
     private void btn_refresh_Click(object sender,System.EventArgs e) {
       // Refresh sets the first-load flag again, so the reload restores the default size for the
-      // page type.
+      // page type, and lets the login page be filled once more.
       this.flgFirst=true;
+      this.flgLogin=false;
       webBrowser.Refresh(WebBrowserRefreshOption.Completely);
     }
 
@@ -310,9 +313,6 @@ namespace NiCommentViewer {
     // マルチ生放送対応
     //
     private void btn_size_Click(object sender,System.EventArgs e) {
-      // Reads the current address before toggling, because the restore branch depends on the page
-      // type.
-      string url=this.webBrowser.Url.ToString();
       this.maxBWSize=!this.maxBWSize;
       if(this.maxBWSize) {
         //最大サイズへ
@@ -327,12 +327,10 @@ namespace NiCommentViewer {
       }
       else {
         //前サイズへ
-        if(url.IndexOf("http://live2.nicovideo.jp/watch/")>=0) {
-          this.Width=sizeKeep_X;
-          this.Height=sizeKeep_Y;
-          this.Left=locKeep_X;
-          this.Top=locKeep_Y;
-        }
+        this.Width=sizeKeep_X;
+        this.Height=sizeKeep_Y;
+        this.Left=locKeep_X;
+        this.Top=locKeep_Y;
         if(Properties.Settings.Default.setup_ckb_auto_view_pos) {
           this.webBrowser.Document.Window.ScrollTo(new Point(0,328));
         }

@@ -103,6 +103,11 @@ namespace CommentViewer.Tests
             Assert.Equal("[B1]", first.lbl_number.Text);
             Assert.Equal("テスト放送", first.lbl_title.Text);
             Assert.Equal("配信者B", first.lbl_owner.Text);
+            var bounds = first.Bounds;
+            Ui.Click(Ui.Field<Button>(first, "btn_size"));
+            Assert.Equal(Screen.PrimaryScreen.Bounds.Size, first.Size);
+            Ui.Click(Ui.Field<Button>(first, "btn_size"));
+            Assert.Equal(bounds, first.Bounds);
 
             Ui.Field<RadioButton>(fm, "rdb_b2").Checked = true;
             Ui.Click(Ui.Field<Button>(fm, "btn_msgbox02"));
