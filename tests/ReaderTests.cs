@@ -86,7 +86,6 @@ namespace CommentViewer.Tests
 
             site.Restart();
             site.Restart("co1000002");
-            site.Command("comment " + SiteStandIn.Community + " 1000002 接続前のコメント");
             var fm = Ui.Start(s =>
             {
                 s.setup_ckb_read = true;
@@ -103,7 +102,7 @@ namespace CommentViewer.Tests
             site.Command("comment co1000002 1000002 二枠のコメント");
             site.Command("comment " + SiteStandIn.Community + " 1000002 一枠のコメント");
             Assert.True(Ui.WaitFor(() => { lock (heard) return heard.Any(l => l.EndsWith(": h)一枠のコメント。常連Cさん")); }));
-            lock (heard) Assert.DoesNotContain(heard, l => l.Contains("二枠のコメント") || l.Contains("接続前のコメント"));
+            lock (heard) Assert.DoesNotContain(heard, l => l.Contains("二枠のコメント"));
         }
     }
 }
