@@ -379,8 +379,8 @@ namespace NiCommentViewer
             bool dc_flg = false;
             FmMain.ST_CommentDispData xst;
 
-            // The disconnect runs on a separate task, and it waits for the receive task to finish
-            // after the socket is disconnected.
+            // The disconnect runs on a separate task. The stored task only starts the receive loop,
+            // so the Wait returns at once; the old loop ends later and leaves the box alone.
             Task tsk = Task.Run(() =>
             {
                 if(this.tskMBStream != null)
@@ -944,11 +944,14 @@ namespace NiCommentViewer
         //番組のリアルタイムコメント取得 
         private bool GetCommnet(int comment_max)
         {
+            // The loop receives on its own socket. A stop or restart replaces streamSock, and the
+            // old loop, which ends only later, then leaves the box to the new one.
+            Socket sock = null;
             try
             {
                 //コメント待ち受けソケットＯＰＥＮ
                 IPEndPoint endpoint = new IPEndPoint(Dns.GetHostEntry(stNicoPS.addr).AddressList[0], int.Parse(stNicoPS.port));
-                streamSock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                streamSock = sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 streamSock.Connect(endpoint);
                 // 最初の接続時には、スレッド要素を
                 // <thread thread="スレッド番号" version="20061206" res_from="表示を開始する番号（負数）"/>
@@ -967,7 +970,7 @@ namespace NiCommentViewer
                 while(true)
                 {
                     //受信
-                    int length = streamSock.Receive(data, data.Length, SocketFlags.None);
+                    int length = sock.Receive(data, data.Length, SocketFlags.None);
                     if(length == 0) break;
                     //文字列に変換
                     string responseBody = stt + Encoding.UTF8.GetString(data, 0, length);
@@ -1410,12 +1413,18 @@ namespace NiCommentViewer
                 }
 
                 // A normal end, where Receive returns 0, shuts down and clears the socket.
-                streamSock.Shutdown(SocketShutdown.Both);
-                streamSock.Close();
+                sock.Shutdown(SocketShutdown.Both);
+                sock.Close();
                 streamSock = null;
             }
             catch(Exception)
             {
+                // A loop whose socket a stop or restart has replaced closes it and leaves the box.
+                if((sock != null) && (streamSock != sock))
+                {
+                    sock.Close();
+                    return false;
+                }
                 // A socket that never connected, or that a stop or /disconnect has disconnected,
                 // is closed without Shutdown, which would throw on it.
                 if((streamSock != null) && streamSock.Connected) streamSock.Shutdown(SocketShutdown.Both);
@@ -1584,6 +1593,9 @@ namespace NiCommentViewer
 
         private static bool GetProgramInfo()
         {
+            // As in GetCommnet, the loop receives on its own socket, and an old loop that ends
+            // after a restart leaves the new one's socket and flags alone.
+            Socket sock = null;
             try
             {
                 string oldComID = "";
@@ -1593,7 +1605,7 @@ namespace NiCommentViewer
 
                 //通知サーバに接続
                 IPEndPoint endpoint = new IPEndPoint(Dns.GetHostEntry(stNicoALT.addr).AddressList[0], int.Parse(stNicoALT.port));
-                streamSock_ALT = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                streamSock_ALT = sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 streamSock_ALT.Connect(endpoint);
 
                 // res_from -1 asks only for the latest alert before the live ones.
@@ -1611,7 +1623,7 @@ namespace NiCommentViewer
                 {
                     //受信
                     byte[] rbytes = new byte[10240];
-                    int length = streamSock_ALT.Receive(rbytes, rbytes.Length, SocketFlags.None);
+                    int length = sock.Receive(rbytes, rbytes.Length, SocketFlags.None);
                     if(length == 0) break;
                     //文字列に変換
                     string resultAll = buff_st + Encoding.UTF8.GetString(rbytes, 0, length);
@@ -1766,12 +1778,13 @@ namespace NiCommentViewer
                         }
                     }
                 }
-                streamSock_ALT.Shutdown(SocketShutdown.Both);
-                streamSock_ALT.Close();
+                sock.Shutdown(SocketShutdown.Both);
+                sock.Close();
             }
             catch(Exception)
             {
-                if(streamSock_ALT != null) streamSock_ALT.Close();
+                if(sock != null) sock.Close();
+                if((sock != null) && (streamSock_ALT != sock)) return false;
                 alertTimerFlg = false;  //受信終了
                 tskAltStream = null;    //受信終了
                 return false;

@@ -249,6 +249,10 @@ namespace CommentViewer.Tests
 
             Ui.Menu(fm, "cmsMI_Remove");
             Assert.True(Ui.WaitFor(() => SiteStandIn.Comments(fm).Contains("配信者B さんのコメントを再取得します")), string.Join("|", SiteStandIn.Comments(fm)));
+            // The runtime may finalize the paused socket at any time; that wakes its old receive loop.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Ui.Pump(300);
 
             site.Command("comment " + SiteStandIn.Community + " 1000002 again");
             Assert.True(Ui.WaitFor(() => SiteStandIn.Row(fm, "again") != null), "again: " + string.Join("|", SiteStandIn.Comments(fm)));
